@@ -28,7 +28,7 @@ class Program
             {
                 foreach (MonoBehaviour behaviour in objects.Values)
                 {
-                    behaviour.Frame(1f / 60);
+                    behaviour.Frame();
                 }
             }
             foreach (KeyValuePair<string, MonoBehaviour> pair in objects)

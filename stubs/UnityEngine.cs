@@ -1,7 +1,6 @@
 // A plain stand-in for Unity's engine and its bridge to the phone app's activities,
 // so the scripts build and run outside Unity. It is not Unity: only the members the scripts call.
 using System;
-using System.Collections.Generic;
 using System.Reflection;
 
 namespace UnityEngine
@@ -52,13 +51,6 @@ namespace UnityEngine
     public class MonoBehaviour
     {
         public Transform transform = new Transform();
-        private double time;
-        private List<KeyValuePair<double, string>> invokes = new List<KeyValuePair<double, string>>();
-
-        public void Invoke(string methodName, float time)
-        {
-            invokes.Add(new KeyValuePair<double, string>(this.time + time, methodName));
-        }
 
         // as UnitySendMessage and the engine's Start and Update calls do: private methods too
         public void SendMessage(string methodName, object value = null)
@@ -67,16 +59,10 @@ namespace UnityEngine
             method.Invoke(this, method.GetParameters().Length == 0 ? null : new[] { value });
         }
 
-        // the engine's frame: the clock moves on, Update, then the invokes that have fallen due
-        public void Frame(float deltaTime)
+        // the engine's frame
+        public void Frame()
         {
-            time += deltaTime;
             SendMessage("Update");
-            foreach (KeyValuePair<double, string> due in invokes.FindAll(i => i.Key <= time))
-            {
-                invokes.Remove(due);
-                SendMessage(due.Value);
-            }
         }
     }
 

@@ -8,7 +8,7 @@ public class ScriptsTests
     const string Main = "com.quavatia.unitysmartshoes.MainActivity.Instance.unityGameStart()\n";
     const string Test = "com.quavatia.unitysmartshoes.TestActivity.Instance.unityGameStart()\n";
 
-    // what the scripts write while the host sends a message and runs frames of 1/60 s
+    // what the scripts write while the host sends a message and runs frames
     static string Send(MonoBehaviour behaviour, string method, string message, int frames = 0)
     {
         TextWriter console = Console.Out;
@@ -20,7 +20,7 @@ public class ScriptsTests
         }
         for (int frame = 0; frame < frames; frame++)
         {
-            behaviour.Frame(1f / 60);
+            behaviour.Frame();
         }
         Console.SetOut(console);
         return writer.ToString().Replace("\r", "");
@@ -70,17 +70,16 @@ public class ScriptsTests
         Assert.Equal("load scene two\n" + Test, Send(manager, "SelectSence", "two"));
 
         CubeRotate cube = Started<CubeRotate>();
-        Assert.Equal("load level 1\n", Send(cube, "SelectSence", "three", 119));
-        Assert.Equal(Main, Send(cube, null, null, 1));
+        // the load destroys the object with its pending calls, so the activity hears at once
+        Assert.Equal("load level 1\n" + Main, Send(cube, "SelectSence", "three"));
         ShoesRotate shoe = Started<ShoesRotate>();
-        Assert.Equal("load level 0\n", Send(shoe, "SelectSence", "two", 119));
-        Assert.Equal(Test, Send(shoe, null, null, 1));
+        Assert.Equal("load level 0\n" + Test, Send(shoe, "SelectSence", "two"));
     }
 
     [Fact]
     public void NoActivityFoundIsLogged()
     {
         Assert.Equal("loadBackActivity not called\n", Send(Started<ControlManager>(), "unityGameStart", null));
-        Assert.Equal("load level 1\nloadBackActivity not called\n", Send(Started<CubeRotate>(), "SelectSence", "four", 120));
+        Assert.Equal("load level 1\nloadBackActivity not called\n", Send(Started<CubeRotate>(), "SelectSence", "four"));
     }
 }

@@ -43,7 +43,7 @@ public class CubeRotate : MonoBehaviour
                 mDispatchObject = jc.GetStatic<AndroidJavaObject>("Instance");
             }
         }
-        Invoke("unityGameStart", 2f);
+        unityGameStart();
     }
     public void unityGameStart()
     {

@@ -61,7 +61,7 @@ public class ShoesRotate : MonoBehaviour
                 mDispatchObject = jc.GetStatic<AndroidJavaObject>("Instance");
             }
         }
-        Invoke("unityGameStart", 2f);
+        unityGameStart();
     }
     public void unityGameStart()
     {
